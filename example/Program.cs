@@ -17,7 +17,7 @@ namespace Luminar.DAM.Gallery.Example
     /// Does the host program's part: runs dispatched actions at once, prints what is published,
     /// and keeps the right panel in library mode.
     /// </summary>
-    public class Program : IDispatcher, IEventMediatorContainer, IRightPanelNavigationModel, IPreviewGalleryImageModel
+    public class Program : IDispatcher, IEventMediatorContainer, IRightPanelNavigationModel
     {
         public void Invoke(Action action) => action();
 
@@ -25,7 +25,10 @@ namespace Luminar.DAM.Gallery.Example
 
         public bool IsCurrentMode(NavigationToViewRightPanelEnum mode) => mode == NavigationToViewRightPanelEnum.Library;
 
-        public override string ToString() => "an image";
+        private class Image : IPreviewGalleryImageModel
+        {
+            public override string ToString() => "an image";
+        }
 
         private static void Print(string title, List<ICommonMenuItem> items)
         {
@@ -40,10 +43,11 @@ namespace Luminar.DAM.Gallery.Example
             Print("Accessible folder menu:", folderMenu);
             Print("Non-accessible recent menu:", new NonAccessibleImageMenuItems(host, host).InitRecentItems());
 
-            Console.WriteLine("Executing " + folderMenu[folderMenu.Count - 3].Header);
-            folderMenu[folderMenu.Count - 3].Command.Execute(null);
+            var trash = folderMenu[folderMenu.Count - 3];
+            Console.WriteLine("Executing " + trash.Header);
+            trash.Command.Execute(null);
 
-            var images = new GalleryImagesCollection { new GalleryImageItem(host) };
+            var images = new GalleryImagesCollection { new GalleryImageItem(new Image()) };
             var storage = new SelectedGalleryImageModelStorage(images);
             Console.WriteLine("Selected: " + (storage.CurrentGalleryImage?.ToString() ?? "none"));
             images.CurrentSelectedImage = images[0];
