@@ -88,6 +88,6 @@ namespace Common.UI.DataModels.Abstract
 
         public bool CanExecute(object parameter) => _action != null;
 
-        public void Execute(object parameter) => _action?.Invoke();
+        public void Execute(object parameter) => _action();
     }
 }
