@@ -20,22 +20,22 @@ namespace Luminar.DAM.Gallery.VirtualCanvas
             }
 
             var childBounds = GetChildBounds(child);
-            double off = ViewportWidth / 2;
-            double h = childBounds.Left - off + childBounds.Width / 2;
+            double halfViewport = ViewportWidth / 2;
+            double offset = childBounds.Left - halfViewport + childBounds.Width / 2;
             // Targets at or past the extent minus half the viewport are left unscrolled, so the
             // last items never request an offset beyond that limit.
-            if (!(h < ExtentWidth - off))
+            if (!(offset < ExtentWidth - halfViewport))
             {
                 return;
             }
 
             // Items near the start would need a negative offset; clamp to the left edge.
-            if (h < 0.0)
+            if (offset < 0.0)
             {
-                h = 0.0;
+                offset = 0.0;
             }
 
-            SetHorizontalOffset(h);
+            SetHorizontalOffset(offset);
         }
 
         protected override Rect GetChildBounds(IVirtualChild child)
